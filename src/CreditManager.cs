@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class CreditManager : MonoBehaviour {
+
+	public int credits;
+
+	void UpdateCredits () {
+		credits = PlayerPrefs.GetInt("Money");
+	}
+}
