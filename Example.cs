@@ -15,12 +15,11 @@ public static class Example {
 		controls.BrakeOnRight = parts[3];
 		controls.AccelButton = parts[4];
 		controls.SteeringWheel = parts[5];
-		parts[5].SetActive(false);
 		controls.gameObject.SendMessage("OnEnable");
 		Console.WriteLine(PlayerPrefs.GetString("Controls") + ": " + string.Join(" ", parts.Where(part => part.activeSelf).Select(part => part.name)));
 
 		CreditManager creditManager = new GameObject("CreditManager").AddComponent<CreditManager>();
-		GameObject video = new GameObject("VideoButton"), exit = new GameObject("ExitButton");
+		GameObject video = new("VideoButton"), exit = new("ExitButton");
 		video.AddComponent<OnClickAd>();
 		exit.AddComponent<OnClickAd>().isExit = true;
 		video.SendMessage("Start");

@@ -17,21 +17,25 @@ public class GetControls : MonoBehaviour {
 			if (PlayerPrefs.GetString("Controls") == "Tilt") {
 				useTilt = true;
 				useButton = false;
+				useWheel = false;
 				for (int i = 0; i<LRButtons.Length; i++) {
 					LRButtons [i].SetActive (false);
 				}
 				BrakeOnLeft.SetActive (true);
 				BrakeOnRight.SetActive (false);
 				AccelButton.SetActive (true);
+				SteeringWheel.SetActive (false);
 			} else if (PlayerPrefs.GetString("Controls") == "Buttons") {
 				useTilt = false;
 				useButton = true;
+				useWheel = false;
 				for (int i = 0; i<LRButtons.Length; i++) {
 					LRButtons [i].SetActive (true);
 				}
 				BrakeOnLeft.SetActive (false);
 				BrakeOnRight.SetActive (true);
 				AccelButton.SetActive (true);
+				SteeringWheel.SetActive (false);
 			}
 			else if (PlayerPrefs.GetString("Controls") == "Wheel") {
 				useTilt = false;
@@ -49,12 +53,14 @@ public class GetControls : MonoBehaviour {
 			PlayerPrefs.SetString ("Controls", "Tilt");
 			useTilt = true;
 			useButton = false;
+			useWheel = false;
 			for (int i = 0; i<LRButtons.Length; i++) {
 				LRButtons [i].SetActive (false);
 			}
 			BrakeOnLeft.SetActive (true);
 			BrakeOnRight.SetActive (false);
 			AccelButton.SetActive (true);
+			SteeringWheel.SetActive (false);
 		}
 	}
 	

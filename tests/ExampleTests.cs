@@ -8,7 +8,7 @@ public class ExampleTests {
 
 	static string[] Run(params string[] args) {
 		PlayerPrefs.DeleteAll();
-		StringWriter output = new StringWriter();
+		StringWriter output = new();
 		Console.SetOut(output);
 		Example.Main(args);
 		return output.ToString().Split('\n');
