@@ -13,7 +13,7 @@ public class OnClickAd : MonoBehaviour
 		creditManager = GameObject.Find("CreditManager");
 		StartAppWrapper.init();
 		StartAppWrapper.loadAd();
-		StartAppWrapper.VideoListener videoListener = new VideoListernerImplementation ();
+		StartAppWrapper.VideoListener videoListener = new VideoListenerImplementation ();
 		StartAppWrapper.setVideoListener(videoListener);
 	}
 	
@@ -49,7 +49,7 @@ public class OnClickAd : MonoBehaviour
 		Application.Quit();
 	}
 
-	public class VideoListernerImplementation : StartAppWrapper.VideoListener
+	public class VideoListenerImplementation : StartAppWrapper.VideoListener
 	{	
 		public void onVideoCompleted() {
 			int tmpMoney = PlayerPrefs.GetInt("Money");
